@@ -24,7 +24,8 @@ public class GameActivity {
 	public void share(string arg) { Record(arg); }
 
 	void Record(string arg, [CallerMemberName] string name = "") {
-		calls.Add(name + "(" + arg + ")");
-		Console.WriteLine("activity: " + name + "(" + arg + ")");
+		string call = name + "(" + arg + ")";
+		calls.Add(call);
+		Console.WriteLine("activity: " + call);
 	}
 }
