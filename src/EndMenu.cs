@@ -31,6 +31,7 @@ using UnityEngine;
 	int enemyTotalHits;
 	int enemyEffectivity;
 	string winner;
+	bool interstitialShown;
 	/// <summary>
 	/// This style is static and shared, so the settings made in Start and OnGUI apply to every
 	/// instance.
@@ -126,9 +127,9 @@ using UnityEngine;
 		}
 		
 		
-		// OnGUI runs several times per frame, so this call repeats on every pass for the whole
-		// second while the counter equals 9.
-		if(currentSecond == 9){
+		// OnGUI runs several times per frame, so the flag sends this call once when the counter is 9.
+		if(currentSecond == 9 && !interstitialShown){
+			interstitialShown = true;
 			Nativer.fun(Nativer.FUN_SHOW_AD_INTERSTITIAL, Nativer.INTERSTITIALE_ADMOB);
 		}
 		

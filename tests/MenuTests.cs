@@ -82,13 +82,14 @@ public class EndMenuTests : HostTest {
 	}
 
 	[Fact]
-	public void InterstitialOnlyDuringSecondNine() {
+	public void InterstitialOnceDuringSecondNine() {
 		host.Load("end");
 		host.Wait(8.9f);
 		Assert.DoesNotContain("showAdInterstitial(admob)", Calls);
 		host.Wait(0.2f);
 		Assert.Contains("showAdInterstitial(admob)", Calls);
 		host.Wait(0.9f);
+		Assert.Single(Calls, "showAdInterstitial(admob)");
 		Calls.Clear();
 		host.Wait(5);
 		Assert.Empty(Calls);
