@@ -36,14 +36,14 @@ using UnityEngine;
 	/// This style is static and shared, so the settings made in Start and OnGUI apply to every
 	/// instance.
 	/// </summary>
-	static GUIStyle time = new GUIStyle();
+	static GUIStyle style = new GUIStyle();
 	
 	private void Clock () { currentSecond++; }
 	private void Start()
 	{
-		time.normal.background = null;
-		time.normal.textColor = new Color(1f, 1f, 1f);
-		time.fontSize = 30;
+		style.normal.background = null;
+		style.normal.textColor = new Color(1f, 1f, 1f);
+		style.fontSize = 30;
 		
 		InvokeRepeating("Clock", 1.0F, 1.0F);
 
@@ -95,35 +95,35 @@ using UnityEngine;
 		
 		// These are reset on every pass because the winner line below enlarges and recolors the
 		// same shared style.
-		time.normal.textColor = new Color(1f, 1f, 1f);
-		time.fontSize = 30;
+		style.normal.textColor = new Color(1f, 1f, 1f);
+		style.fontSize = 30;
 		if (currentSecond > 1){
-			GUI.Label(new Rect (267, 186, Screen.width/2, Screen.height-20), "Player Total Hits: " + playerTotalHits , time);
+			GUI.Label(new Rect (267, 186, Screen.width/2, Screen.height-20), "Player Total Hits: " + playerTotalHits , style);
 		}
 
 		if (currentSecond > 2){
-			GUI.Label(new Rect (267, 226, Screen.width/2, Screen.height-20), "Player Successful Hits: " + playerSuccessfulHits, time);
+			GUI.Label(new Rect (267, 226, Screen.width/2, Screen.height-20), "Player Successful Hits: " + playerSuccessfulHits, style);
 		}
 
 		if (currentSecond > 3){
-			GUI.Label(new Rect (267, 266, Screen.width/2, Screen.height-20), "Player Effectivity: " + playerEffectivity + "%" , time);
+			GUI.Label(new Rect (267, 266, Screen.width/2, Screen.height-20), "Player Effectivity: " + playerEffectivity + "%" , style);
 		}
 
 		if (currentSecond > 5){
-			GUI.Label(new Rect (267, 336, Screen.width/2, Screen.height-20), "PC AI Total Hits: " + enemyTotalHits , time);
+			GUI.Label(new Rect (267, 336, Screen.width/2, Screen.height-20), "PC AI Total Hits: " + enemyTotalHits , style);
 		}
 		if (currentSecond > 6){
-			GUI.Label(new Rect (267, 376, Screen.width/2, Screen.height-20), "PC AI Successful Hits: " + enemySuccessfulHits, time);
+			GUI.Label(new Rect (267, 376, Screen.width/2, Screen.height-20), "PC AI Successful Hits: " + enemySuccessfulHits, style);
 		}
 
 		if (currentSecond > 7){
-			GUI.Label(new Rect (267, 416, Screen.width/2, Screen.height-20), "PC AI Effectivity: " + enemyEffectivity + "%", time);
+			GUI.Label(new Rect (267, 416, Screen.width/2, Screen.height-20), "PC AI Effectivity: " + enemyEffectivity + "%", style);
 		}
 		
-		time.normal.textColor = new Color(0f, 1f, 1f);
-		time.fontSize = 40;
+		style.normal.textColor = new Color(0f, 1f, 1f);
+		style.fontSize = 40;
 		if (currentSecond > 9){
-			GUI.Label(new Rect (417, 486, Screen.width/2, Screen.height-20), winner, time);
+			GUI.Label(new Rect (417, 486, Screen.width/2, Screen.height-20), winner, style);
 		}
 		
 		
